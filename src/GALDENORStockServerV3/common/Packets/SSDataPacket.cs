@@ -1,0 +1,67 @@
+using SSPolygonCommon.Instruments;
+
+namespace SSPolygonCommon.Packets;
+public class SSDataPacket {
+	public SSEnums.PacketType p { get; set; }
+	public string s { get; set; }
+	public string t1 { get; set; }
+	public string t2 { get; set; }
+	public double? o { get; set; }
+	public double? h { get; set; }
+	public double? l { get; set; }
+	public double? y { get; set; }
+	public double? t { get; set; }
+	public double? v { get; set; }
+	public double? ts { get; set; }
+	public double? b { get; set; }
+	public double? bs { get; set; }
+	public double? a { get; set; }
+	public double? @as { get; set; }
+	public long? tms { get; set; }
+	public int[] c { get; set; }
+
+	public SSDataPacket( SSEnums.PacketType APacketType, InstrumentClass AInstrument ) {
+		try {
+			if ( AInstrument == null ) {
+				return;
+			}
+			p = APacketType;
+			s = AInstrument.Symbol;
+			if ( AInstrument.Open != null ) {
+				o = AInstrument.Open;
+			}
+			if ( AInstrument.High != null ) {
+				h = AInstrument.High;
+			}
+			if ( AInstrument.Low != null ) {
+				l = AInstrument.Low;
+			}
+			if ( AInstrument.PrevClose != null ) {
+				y = AInstrument.PrevClose;
+			}
+			if ( AInstrument.Last != null ) {
+				t = AInstrument.Last;
+			}
+			if ( AInstrument.Bid != null ) {
+				b = AInstrument.Bid;
+			}
+			if ( AInstrument.Ask != null ) {
+				a = AInstrument.Ask;
+			}
+			if ( AInstrument.LastSize > 0 ) {
+				ts = AInstrument.LastSize;
+			}
+			if ( AInstrument.BidSize > 0 ) {
+				bs = AInstrument.BidSize;
+			}
+			if ( AInstrument.AskSize > 0 ) {
+				@as = AInstrument.AskSize;
+			}
+			if ( AInstrument.TradeUnixMS > 0 ) {
+				tms = AInstrument.TradeUnixMS;
+			}
+			c = AInstrument.TradeConditions;
+		}
+		catch {; }
+	}
+}
