@@ -20,7 +20,6 @@ if ( !ok ) {
 var instrument = new InstrumentClass( args[0] ) { Last = n[0], LastSize = n[1], Bid = n[2], Ask = n[3] };
 var options = new JsonSerializerOptions {
 	DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
-	NumberHandling = JsonNumberHandling.AllowNamedFloatingPointLiterals,
 };
 Console.WriteLine( JsonSerializer.Serialize( new SSDataPacket( SSEnums.PacketType.Trade, instrument ), options ) );
 instrument.Reset();

@@ -38,8 +38,9 @@ public class SSPolygonCommonTests {
 	}
 
 	[Fact]
-	public void DataPacketLeavesZeroSizesAndTimeNullAndIsEmptyWithoutInstrument() {
-		var p = new SSDataPacket( SSEnums.PacketType.Quote, new InstrumentClass( "MSFT" ) );
+	public void DataPacketLeavesUnsetPricesZeroSizesAndTimeNullAndIsEmptyWithoutInstrument() {
+		var p = new SSDataPacket( SSEnums.PacketType.Quote, new InstrumentClass( "MSFT" ) { Last = 5 } );
+		Assert.Equal( new double?[] { null, null, null, null, 5, null, null }, new[] { p.o, p.h, p.l, p.y, p.t, p.b, p.a } );
 		Assert.Equal( new double?[3], new[] { p.ts, p.bs, p.@as } );
 		Assert.Null( p.tms );
 		var empty = new SSDataPacket( SSEnums.PacketType.Trade, null! );

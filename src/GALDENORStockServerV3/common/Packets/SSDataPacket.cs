@@ -27,25 +27,25 @@ public class SSDataPacket {
 			}
 			p = APacketType;
 			s = AInstrument.Symbol;
-			if ( AInstrument.Open != null ) {
+			if ( AInstrument.Open is not null and not double.NaN ) {
 				o = AInstrument.Open;
 			}
-			if ( AInstrument.High != null ) {
+			if ( AInstrument.High is not null and not double.NaN ) {
 				h = AInstrument.High;
 			}
-			if ( AInstrument.Low != null ) {
+			if ( AInstrument.Low is not null and not double.NaN ) {
 				l = AInstrument.Low;
 			}
-			if ( AInstrument.PrevClose != null ) {
+			if ( AInstrument.PrevClose is not null and not double.NaN ) {
 				y = AInstrument.PrevClose;
 			}
-			if ( AInstrument.Last != null ) {
+			if ( AInstrument.Last is not null and not double.NaN ) {
 				t = AInstrument.Last;
 			}
-			if ( AInstrument.Bid != null ) {
+			if ( AInstrument.Bid is not null and not double.NaN ) {
 				b = AInstrument.Bid;
 			}
-			if ( AInstrument.Ask != null ) {
+			if ( AInstrument.Ask is not null and not double.NaN ) {
 				a = AInstrument.Ask;
 			}
 			if ( AInstrument.LastSize > 0 ) {
