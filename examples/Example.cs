@@ -10,7 +10,7 @@ using SSPolygonCommon.Packets;
 
 var n = new double[4];
 bool ok = args.Length >= 5;
-for ( int k = 0; ok && k < 4; k++ ) {
+for ( int k = 0; ok && k < n.Length; k++ ) {
 	ok = double.TryParse( args[k + 1], NumberStyles.Float, CultureInfo.InvariantCulture, out n[k] );
 }
 if ( !ok ) {
